@@ -35,6 +35,7 @@ public partial class pages_add_bill : PageBase
                 VerifyPermission((int)DEH.clsMain.enPages.Bills);
             if (!pageView)
                 Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+            Session["item_balance"] = DataProvider.GetItem_balance();
         }
 
     }

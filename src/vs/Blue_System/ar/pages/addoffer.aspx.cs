@@ -26,6 +26,7 @@ public partial class pages_add_offer : PageBase
             VerifyPermission((int)DEH.clsMain.enPages.Transactions);
             if (!pageView)
                 Response.Redirect("../Account/Login.aspx?url=" + Server.UrlEncode(Request.Url.AbsoluteUri));
+            Session["item_balance"] = DataProvider.GetItem_balance();
         }
     }
     protected void Page_PreInit(object sender, EventArgs e)

@@ -1,0 +1,20 @@
+using System.Data;
+
+public class PageBase : System.Web.UI.Page
+{
+    protected bool pageView, pageAdd;
+
+    // the signed-in user's view and add rights on page_id; no user or no row: neither
+    public void VerifyPermission(int page_id)
+    {
+        pageView = pageAdd = false;
+        if (Session["user_id"] == null)
+            return;
+        DataTable dt = mohaseb.ControlBase.define_db2().get_table("select page_view,page_add from permissions where user_id=" + Session["user_id"] + " and page_id=" + page_id);
+        if (dt.Rows.Count > 0)
+        {
+            pageView = (bool)dt.Rows[0]["page_view"];
+            pageAdd = (bool)dt.Rows[0]["page_add"];
+        }
+    }
+}
