@@ -81,7 +81,8 @@ def test_units_smallest_first(admin):
     assert method(admin, "addoffer.aspx", "ProcessRequest_units", item_id_=900) == [{"id": 900, "name": "كيس"}, {"id": 901, "name": "كرتونة"}]
 
 
-def test_bill_qty_prices_balances_tax_and_return_price(admin):
+def test_bill_qty_prices_balances_tax_and_return_price():
+    admin = sign_in("admin", "admin")[0]
     admin.get(SITE + "pages/add_bill.aspx")
     args = dict(item_id_="900", unit_name_="كرتونة", curr_name_="USD", tr_type_="1", is_back_=False, branch_id_="1", b_tr_id="0", item_date_="", end_date_flag=False)
     d = method(admin, "add_bill.aspx", "ProcessRequest_qty", **args)
@@ -95,7 +96,8 @@ def test_bill_qty_prices_balances_tax_and_return_price(admin):
     assert d[0] == "16" and d[3] == "-1"
 
 
-def test_offer_qty_price_in_an_unlisted_currency_and_balance(admin):
+def test_offer_qty_price_in_an_unlisted_currency_and_balance():
+    admin = sign_in("admin", "admin")[0]
     admin.get(SITE + "pages/addoffer.aspx")
     d = method(admin, "addoffer.aspx", "ProcessRequest_qty", item_id_="900", unit_name_="كرتونة", curr_name_="SAR", tr_type_="2", is_back_=False, branch_id_="2", b_tr_id="0")
     assert d == ["25", "5"]
