@@ -1,5 +1,5 @@
 -- rows of the tests (ids from 900); page ids as in DEH.clsMain.enPages: account_list 3, Bills 6, other_conf 11
-insert into users values (900, 'viewer', 'viewer', 1) on conflict do nothing;
+insert into users values (900, 'viewer', crypt('viewer', gen_salt('bf')), 1) on conflict do nothing;
 insert into permissions values (900, 3, true, false), (900, 11, true, false), (900, 6, true, true) on conflict do nothing;
 insert into items values (900, 'سكر', 1), (901, 'ملح', 2) on conflict do nothing;
 insert into units values (900, 'كيس'), (901, 'كرتونة') on conflict do nothing;

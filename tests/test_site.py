@@ -7,7 +7,7 @@ NOKIA = "Nokia6300/2.0 (05.00) Profile/MIDP-2.0 Configuration/CLDC-1.1"
 
 
 def psql(*args):
-    subprocess.run(["psql", "-q", "-h", "127.0.0.1", "-U", "blue_system", "blue_system", *args], check=True, env=dict(os.environ, PGPASSWORD="blue_system"))
+    return subprocess.run(["psql", "-qtA", "-h", "127.0.0.1", "-U", "blue_system", "blue_system", *args], check=True, capture_output=True, text=True, env=dict(os.environ, PGPASSWORD="blue_system")).stdout
 
 
 psql("-f", os.path.join(os.path.dirname(__file__), "data.sql"))
@@ -45,6 +45,8 @@ def test_sign_in_goes_back_to_the_page_and_a_wrong_password_signs_nobody_in():
         assert "غير صحيحة" in r.text
         assert "Login.aspx" in s.get(SITE + "pages/report_move.aspx").url
     assert "تم تسجيل الدخول" in sign_in("admin", "admin")[1].text
+    assert "تم تسجيل الدخول" in sign_in("admin", "admin", "Account/Login.aspx?url=http%3a%2f%2fexample.invalid%2f")[1].text
+    assert "admin" not in psql("-c", "select password from users where user_name='admin'")
 
 
 def test_admin_opens_every_page(admin):
@@ -94,13 +96,15 @@ def test_bill_qty_prices_balances_tax_and_return_price():
     finally:
         psql("-c", "update sys_conf set value='1' where id='18'")
     assert d[0] == "16" and d[3] == "-1"
+    assert method(requests.Session(), "add_bill.aspx", "ProcessRequest_qty", **args) is None
 
 
 def test_offer_qty_price_in_an_unlisted_currency_and_balance():
     admin = sign_in("admin", "admin")[0]
     admin.get(SITE + "pages/addoffer.aspx")
-    d = method(admin, "addoffer.aspx", "ProcessRequest_qty", item_id_="900", unit_name_="كرتونة", curr_name_="SAR", tr_type_="2", is_back_=False, branch_id_="2", b_tr_id="0")
-    assert d == ["25", "5"]
+    args = dict(item_id_="900", unit_name_="كرتونة", curr_name_="SAR", tr_type_="2", is_back_=False, branch_id_="2", b_tr_id="0")
+    assert method(admin, "addoffer.aspx", "ProcessRequest_qty", **args) == ["25", "5"]
+    assert method(sign_in("viewer", "viewer")[0], "addoffer.aspx", "ProcessRequest_qty", **args) is None
 
 
 def test_end_dates_in_stock_at_the_branch(admin):

@@ -9,7 +9,7 @@ public partial class Account_Login : System.Web.UI.Page
 
     protected void login_Click(object sender, EventArgs e)
     {
-        DataTable dt = mohaseb.ControlBase.define_db2().get_table("select id,comp_id from users where user_name='" + user_name.Text.Replace("'", "''") + "' and password='" + password.Text.Replace("'", "''") + "'");
+        DataTable dt = mohaseb.ControlBase.define_db2().get_table("select id,comp_id from users where user_name='" + user_name.Text.Replace("'", "''") + "' and password=crypt('" + password.Text.Replace("'", "''") + "', password)");
         if (dt.Rows.Count == 0)
         {
             msg.Text = "اسم المستخدم أو كلمة المرور غير صحيحة";
@@ -17,8 +17,9 @@ public partial class Account_Login : System.Web.UI.Page
         }
         Session["user_id"] = dt.Rows[0]["id"];
         Session["comp_id"] = dt.Rows[0]["comp_id"];
-        if (Request.QueryString["url"] != null)
-            Response.Redirect(Request.QueryString["url"]);
+        Uri url;
+        if (Request.QueryString["url"] != null && Uri.TryCreate(Request.Url, Request.QueryString["url"], out url) && url.Authority == Request.Url.Authority)
+            Response.Redirect(url.AbsoluteUri);
         msg.Text = "تم تسجيل الدخول";
     }
 }

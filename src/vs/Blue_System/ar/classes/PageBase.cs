@@ -1,4 +1,5 @@
 using System.Data;
+using System.Web;
 
 public class PageBase : System.Web.UI.Page
 {
@@ -16,5 +17,12 @@ public class PageBase : System.Web.UI.Page
             pageView = (bool)dt.Rows[0]["page_view"];
             pageAdd = (bool)dt.Rows[0]["page_add"];
         }
+    }
+
+    // whether the signed-in user may view any of the pages: the pages' static methods ask it, as no page load runs before them
+    protected static bool view_right(params int[] page_ids)
+    {
+        object user_id = HttpContext.Current.Session["user_id"];
+        return user_id != null && mohaseb.ControlBase.define_db2().excute_query("select 1 from permissions where page_view and user_id=" + user_id + " and page_id in (" + string.Join(",", page_ids) + ")") == "1";
     }
 }

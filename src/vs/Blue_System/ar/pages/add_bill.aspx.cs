@@ -54,6 +54,8 @@ public partial class pages_add_bill : PageBase
     [WebMethod]
     public static string[] ProcessRequest_qty(string item_id_, string unit_name_, string curr_name_, string tr_type_, bool is_back_, string branch_id_,string b_tr_id,string item_date_,bool end_date_flag)
     {
+        if (!view_right((int)DEH.clsMain.enPages.Bills, (int)DEH.clsMain.enPages.Bills_back))
+            return null;
         DB.fun db = mohaseb.ControlBase.define_db2();
         double price = db.get_item_price(item_id_, curr_name_, int.Parse(tr_type_), is_back_, is_back_ ? b_tr_id : "0", int.Parse(tr_type_), unit_name_);
         double bal = 0;
@@ -104,6 +106,8 @@ public partial class pages_add_bill : PageBase
     [WebMethod]
     public static string[] ProcessRequest_item_id(string item_name_)
     {
+        if (!view_right((int)DEH.clsMain.enPages.Bills, (int)DEH.clsMain.enPages.Bills_back))
+            return null;
         if (item_name_ == null || item_name_.Length == 0)
             return null;
         DB.fun db = mohaseb.ControlBase.define_db2();
@@ -116,12 +120,16 @@ public partial class pages_add_bill : PageBase
     [WebMethod]
     public static IEnumerable ProcessRequest_units(int item_id_)
     {
+        if (!view_right((int)DEH.clsMain.enPages.Bills, (int)DEH.clsMain.enPages.Bills_back))
+            return null;
         return DataProvider.GetCities(item_id_);
     }
 
     [WebMethod]
     public static IEnumerable ProcessRequest_end_date(int br_id_, int item_id_)
     {
+        if (!view_right((int)DEH.clsMain.enPages.Bills, (int)DEH.clsMain.enPages.Bills_back))
+            return null;
         return DataProvider.GetEnd_date(br_id_, item_id_);
     }
 }

@@ -43,6 +43,8 @@ public partial class pages_add_offer : PageBase
     [WebMethod]
     public static string[] ProcessRequest_qty(string item_id_, string unit_name_, string curr_name_, string tr_type_, bool is_back_, string branch_id_, string b_tr_id)
     {
+        if (!view_right((int)DEH.clsMain.enPages.Transactions))
+            return null;
         DB.fun db = mohaseb.ControlBase.define_db2();
         double price = db.get_item_price(item_id_, curr_name_, int.Parse(tr_type_), is_back_, "0", int.Parse(tr_type_), unit_name_);
         double bal = 0;
@@ -63,6 +65,8 @@ public partial class pages_add_offer : PageBase
     [WebMethod]
     public static string[] ProcessRequest_item_id(string item_name_)
     {
+        if (!view_right((int)DEH.clsMain.enPages.Transactions))
+            return null;
         if (item_name_ == null || item_name_.Length == 0)
             return null;
         DB.fun db = mohaseb.ControlBase.define_db2();
@@ -75,6 +79,8 @@ public partial class pages_add_offer : PageBase
     [WebMethod]
     public static IEnumerable ProcessRequest_units(int item_id_)
     {
+        if (!view_right((int)DEH.clsMain.enPages.Transactions))
+            return null;
         return DataProvider.GetCities(item_id_);
     }
 }
