@@ -5,7 +5,7 @@ using System.Linq;
 public class DataProvider
 {
     // the item's units {id, name}, smallest first
-    public static IEnumerable GetCities(int item_id)
+    public static IEnumerable GetUnits(int item_id)
     {
         return mohaseb.ControlBase.define_db2().get_table("select b.id,b.name from unit_item a,units b where a.unit_id=b.id and a.item_id=" + item_id + " order by a.u_val").Rows.Cast<DataRow>().Select(r => new { id = r["id"], name = r["name"] });
     }

@@ -122,7 +122,7 @@ public partial class pages_add_bill : PageBase
     {
         if (!view_right((int)DEH.clsMain.enPages.Bills, (int)DEH.clsMain.enPages.Bills_back))
             return null;
-        return DataProvider.GetCities(item_id_);
+        return DataProvider.GetUnits(item_id_);
     }
 
     [WebMethod]

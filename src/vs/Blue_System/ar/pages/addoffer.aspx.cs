@@ -81,6 +81,6 @@ public partial class pages_add_offer : PageBase
     {
         if (!view_right((int)DEH.clsMain.enPages.Transactions))
             return null;
-        return DataProvider.GetCities(item_id_);
+        return DataProvider.GetUnits(item_id_);
     }
 }
