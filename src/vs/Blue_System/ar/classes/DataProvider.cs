@@ -19,6 +19,6 @@ public class DataProvider
     // Session["item_balance"] of the bill and offer pages: one row per stock lot
     public static DataTable GetItem_balance()
     {
-        return mohaseb.ControlBase.define_db2().get_table("select item_id item_name,br_id,item_qty,item_date from item_balance order by item_date,id");
+        return mohaseb.ControlBase.define_db2().get_table("select item_id,br_id,item_qty,item_date from item_balance order by item_date,id");
     }
 }

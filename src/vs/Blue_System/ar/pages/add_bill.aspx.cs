@@ -71,7 +71,7 @@ public partial class pages_add_bill : PageBase
         DataRow[] dr;
         if (dt != null)
         {
-            string bal_filter = string.Format("item_name={0} and br_id={1}", int.Parse(item_id_), int.Parse(branch_id_));
+            string bal_filter = string.Format("item_id={0} and br_id={1}", int.Parse(item_id_), int.Parse(branch_id_));
             dr = null;
             dr = dt.Select(bal_filter);
             foreach (DataRow row in dr)

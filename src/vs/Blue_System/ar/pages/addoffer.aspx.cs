@@ -54,7 +54,7 @@ public partial class pages_add_offer : PageBase
         DataTable dt= HttpContext.Current.Session["item_balance"] as DataTable;
         if (dt != null)
         {
-            DataRow[] dr = dt.Select(string.Format("item_name={0} and br_id={1}", int.Parse(item_id_), int.Parse(branch_id_)));
+            DataRow[] dr = dt.Select(string.Format("item_id={0} and br_id={1}", int.Parse(item_id_), int.Parse(branch_id_)));
             if (dr.Length > 0)
                 bal = double.Parse(dr[0]["item_qty"].ToString()) / base_val;
         }
