@@ -72,7 +72,6 @@ public partial class pages_add_bill : PageBase
         if (dt != null)
         {
             string bal_filter = string.Format("item_id={0} and br_id={1}", int.Parse(item_id_), int.Parse(branch_id_));
-            dr = null;
             dr = dt.Select(bal_filter);
             foreach (DataRow row in dr)
             {
@@ -93,8 +92,7 @@ public partial class pages_add_bill : PageBase
             }
         }
         //-----get sales price
-        double price_sales = 0;
-        price_sales = db.get_item_price(item_id_, curr_name_, int.Parse("2"), is_back_, is_back_ ? b_tr_id : "0", int.Parse("2"), unit_name_);
+        double price_sales = db.get_item_price(item_id_, curr_name_, 2, is_back_, is_back_ ? b_tr_id : "0", 2, unit_name_);
         double d_tax = -1;
         if (db.get_sys_conf("18") == "1")
             double.TryParse(db.def_tax, out d_tax);
@@ -111,10 +109,7 @@ public partial class pages_add_bill : PageBase
         if (item_name_ == null || item_name_.Length == 0)
             return null;
         DB.fun db = mohaseb.ControlBase.define_db2();
-        string[] ret_val = db.get_item_id(item_name_, HttpContext.Current.Session["comp_id"].ToString());
-        if (ret_val == null)
-            return null;
-        else return ret_val;
+        return db.get_item_id(item_name_, HttpContext.Current.Session["comp_id"].ToString());
     }
 
     [WebMethod]

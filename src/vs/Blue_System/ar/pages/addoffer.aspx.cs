@@ -70,10 +70,7 @@ public partial class pages_add_offer : PageBase
         if (item_name_ == null || item_name_.Length == 0)
             return null;
         DB.fun db = mohaseb.ControlBase.define_db2();
-        string[] ret_val = db.get_item_id(item_name_, HttpContext.Current.Session["comp_id"].ToString());
-        if (ret_val == null)
-            return null;
-        else return ret_val;
+        return db.get_item_id(item_name_, HttpContext.Current.Session["comp_id"].ToString());
     }
 
     [WebMethod]
